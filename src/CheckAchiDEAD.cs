@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class CheckAchiDEAD : MonoBehaviour {
+
+	public GameObject Scripts;
+
+	/// <summary>
+	/// Sends on every Start, so each load of this object triggers the achievement message again.
+	/// </summary>
+	public void Start () {
+
+		Scripts.SendMessage("GotKilledFirstTimeachi");
+		print("yay2"); 
+
+	}        
+}

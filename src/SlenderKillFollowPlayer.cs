@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SlenderKillFollowPlayer : MonoBehaviour {
+
+	public GameObject player;
+	//killer folows player
+
+	void Update () {
+	float kl;
+	Vector3 position = transform.position;
+	position.x = kl = player.transform.position.x -1;
+	transform.position = position;
+
+	}     
+}
