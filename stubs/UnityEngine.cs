@@ -176,8 +176,6 @@ namespace UnityEngine
 			if (!received) Engine.Say("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public static GameObject Find(string name) => Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
-
 		public static GameObject[] FindGameObjectsWithTag(string tag) => Engine.Objects.Where(o => o.tag == tag && o.activeInHierarchy).ToArray();
 
 		internal bool IsUnder(GameObject root) => this == root || (transform.parent != null && transform.parent.gameObject.IsUnder(root));
@@ -216,7 +214,7 @@ namespace UnityEngine
 	{
 		public Transform parent;
 		public Vector3 localPosition;
-		public Quaternion rotation = new Quaternion(0, 0, 0, 1);
+		public Quaternion rotation = new Quaternion { w = 1 };
 
 		public Vector3 position
 		{
@@ -278,7 +276,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => 0.02f;
-		public static float time => Engine.Frames * deltaTime;
 	}
 
 	public static class Random
@@ -338,20 +335,12 @@ namespace UnityEngine
 
 	public class SpriteRenderer : Component
 	{
-		public Color color = new Color(1, 1, 1, 1);
+		public Color color = new Color { r = 1, g = 1, b = 1, a = 1 };
 	}
 
 	public struct Color
 	{
 		public float r, g, b, a;
-
-		public Color(float r, float g, float b, float a)
-		{
-			this.r = r;
-			this.g = g;
-			this.b = b;
-			this.a = a;
-		}
 	}
 
 	public struct Vector3
@@ -377,14 +366,6 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public float x, y, z, w;
-
-		public Quaternion(float x, float y, float z, float w)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-			this.w = w;
-		}
 	}
 
 	public struct Ray
