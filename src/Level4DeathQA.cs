@@ -164,14 +164,15 @@ public IEnumerator destroywalls(){
 
 
 	/// <summary>
-	/// The 20 second countdown goes on only when StopMoving is already true; otherwise the
-	/// coroutine ends at once.
+	/// After 20 seconds the player is killed, unless an answer has cleared StartDeathQA meanwhile.
 	/// </summary>
 	public IEnumerator StartTimer() {
 
 		bool we = true;
 
-		if(StopMoving == we)
+     yield return new WaitForSeconds(20);
+
+		if(StartDeathQA == we)
 
 		 
 
@@ -179,9 +180,6 @@ public IEnumerator destroywalls(){
 		print("startTimer");
 
 //gget you time and if not you get killed
-
-
-     yield return new WaitForSeconds(20);
 
 	Player.SetActive(false);
 	deadboolean = true;

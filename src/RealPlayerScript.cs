@@ -97,6 +97,7 @@ public class RealPlayerScript : MonoBehaviour
 		// cannot carry over and trigger a load here.
 		PlayerPrefs.SetInt("DoorThatsKill", 0);
 		PlayerPrefs.SetInt("CorrectDoor", 0);
+		PlayerPrefs.SetInt("CorrectDoorRandomDoor", 0);
 		PlayerPrefs.SetInt("FindBook", 0);
 		PlayerPrefs.SetInt("FindBookCantSeeAgain", 0);
 		// Only the flag for the current build index is left at 1; e.g. loading index 4 sets Level4

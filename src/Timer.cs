@@ -28,6 +28,7 @@ public class Timer : MonoBehaviour {
             // Starting from 10, this first holds at -1, about eleven seconds in.
             if(number < 0){
 				print("Done");
+				StartBool = false;
                 gameover.SetActive(true);
 				this.GetComponent<AudioSource>().PlayOneShot(Scream);
             }

@@ -92,6 +92,9 @@ public class LevelTests : Play
 		Assert.True(Shown("Wall1") && Shown("DeathQACANVAS"));
 		Assert.False(Shown("CanvasButtons"));
 		Assert.Equal(0, Player.Speed);
+		Wait(18);
+		Assert.True(Shown("GameOverCanvas"));
+		Assert.False(Shown("Player"));
 	}
 
 	[Fact]
@@ -105,8 +108,9 @@ public class LevelTests : Play
 		Assert.False(Shown("DeathQACANVAS"));
 		Assert.True(Shown("CanvasButtons"));
 		Assert.False(Shown("LockIcon1") || Shown("LockIcon2"));
-		Wait(4);
+		Wait(20);
 		Assert.Contains("Wall1 destroyed", Printed);
+		Assert.False(Shown("GameOverCanvas"));
 		Walk("Right", 0.5f);
 		Send("Player", "OpenDoorAnyLevel");
 		Wait(1.1f);
@@ -148,6 +152,11 @@ public class LevelTests : Play
 		Assert.False(Shown("PanelText"));
 		Assert.Equal(0, PlayerPrefs.GetInt("InDialog"));
 		Assert.Equal(5, Application.loadedLevel);
+		Engine.Load("Level4");
+		Wait(0.02f);
+		Send("Player", "OpenDoorAnyLevel");
+		Wait(1.1f);
+		Assert.Equal(4, Application.loadedLevel);
 	}
 
 	[Fact]
@@ -221,6 +230,9 @@ public class LevelTests : Play
 		Wait(0.1f);
 		Assert.True(Shown("GameOverCanvas"));
 		Assert.Contains("Done", Printed);
+		Wait(2);
+		Assert.Equal("-1.00", O("Text8Timer").GetComponent<Text>().text);
+		Assert.Single(Printed.Split('\n'), line => line.Contains("plays sound Scream"));
 	}
 
 	[Fact]
