@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class ScriptsMenu : MonoBehaviour
@@ -21,7 +20,7 @@ public class ScriptsMenu : MonoBehaviour
 	{
 		// Concatenating with an empty string turns the saved coin count into text, read again
 		// every frame.
-		CoinsAmount.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("CoinsAmount"));
+		CoinsAmount.text = string.Empty + PlayerPrefs.GetInt("CoinsAmount");
 	}
 
 	public virtual void ButtonClickedSound()
