@@ -70,7 +70,7 @@ public class RealPlayerScript : MonoBehaviour
 	{
 		Sprite_Run.SetActive(false);
 		Sprite_Idle.SetActive(true);
-		Speed = (float) 0;
+		Speed = 0;
 	}
 
 	public virtual void ReturnSpeed()
@@ -86,7 +86,7 @@ public class RealPlayerScript : MonoBehaviour
 	{
 		// On build index 5, once the books have been found, the search collider is hidden and the
 		// search and dialog flags are cleared again on entry.
-		if (((float) Application.loadedLevel == 5) && (PlayerPrefs.GetInt("FoundedMissingBooks") == 1))
+		if ((Application.loadedLevel == 5) && (PlayerPrefs.GetInt("FoundedMissingBooks") == 1))
 		{
 			print("1");
 			MissingBooksCollider.SetActive(false);
@@ -102,29 +102,29 @@ public class RealPlayerScript : MonoBehaviour
 		PlayerPrefs.SetInt("FindBookCantSeeAgain", 0);
 		// Only the flag for the current build index is left at 1; e.g. loading index 4 sets Level4
 		// and clears Level1 to Level3. Indexes above 7 write no level flag.
-		if ((float) Application.loadedLevel == 1)
+		if (Application.loadedLevel == 1)
 		{
 			PlayerPrefs.SetInt("Level1", 1);
 		}
-		if ((float) Application.loadedLevel == 2)
+		if (Application.loadedLevel == 2)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 1);
 		}
-		if ((float) Application.loadedLevel == 3)
+		if (Application.loadedLevel == 3)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 0);
 			PlayerPrefs.SetInt("Level3", 1);
 		}
-		if ((float) Application.loadedLevel == 4)
+		if (Application.loadedLevel == 4)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 0);
 			PlayerPrefs.SetInt("Level3", 0);
 			PlayerPrefs.SetInt("Level4", 1);
 		}
-		if ((float) Application.loadedLevel == 5)
+		if (Application.loadedLevel == 5)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 0);
@@ -132,7 +132,7 @@ public class RealPlayerScript : MonoBehaviour
 			PlayerPrefs.SetInt("Level4", 0);
 			PlayerPrefs.SetInt("Level5", 1);
 		}
-		if ((float) Application.loadedLevel == 6)
+		if (Application.loadedLevel == 6)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 0);
@@ -141,7 +141,7 @@ public class RealPlayerScript : MonoBehaviour
 			PlayerPrefs.SetInt("Level5", 0);
 			PlayerPrefs.SetInt("Level6", 1);
 		}
-		if ((float) Application.loadedLevel == 7)
+		if (Application.loadedLevel == 7)
 		{
 			PlayerPrefs.SetInt("Level1", 0);
 			PlayerPrefs.SetInt("Level2", 0);
@@ -287,36 +287,36 @@ public class RealPlayerScript : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator OpenDoorAnyLevel()
 	{
-		if ((float) Application.loadedLevel == 1)
+		if (Application.loadedLevel == 1)
 		{
 			GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 			// The sound and camera close animation start before the one second wait, so the scene
 			// changes after the transition has played.
 			MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-			yield return new WaitForSeconds((float) 1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("Level2");
 		}
-		if (((float) Application.loadedLevel == 2) && (PlayerPrefs.GetInt("CorrectDoor") == 1))
+		if ((Application.loadedLevel == 2) && (PlayerPrefs.GetInt("CorrectDoor") == 1))
 		{
 			GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 			MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-			yield return new WaitForSeconds((float) 1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("Level3");
 		}
 		// On index 2 the killer door shows the game-over object instead of loading a level.
-		if (((float) Application.loadedLevel == 2) && (PlayerPrefs.GetInt("DoorThatsKill") == 1))
+		if ((Application.loadedLevel == 2) && (PlayerPrefs.GetInt("DoorThatsKill") == 1))
 		{
 			SlenderManGameOver.SetActive(true);
 		}
-		if ((float) Application.loadedLevel == 3)
+		if (Application.loadedLevel == 3)
 		{
 			PlayerPrefs.SetInt("ComeFromRandomRoom4", 0);
 			GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 			MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-			yield return new WaitForSeconds((float) 1);
+			yield return new WaitForSeconds(1);
 			Application.LoadLevel("Level4");
 		}
-		if ((float) Application.loadedLevel == 4)
+		if (Application.loadedLevel == 4)
 		{
 			// Both checks on index 4 are separate ifs; whichever runs first loads its scene after
 			// the one second wait.
@@ -325,7 +325,7 @@ public class RealPlayerScript : MonoBehaviour
 				print("test");
 				GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 				MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				Application.LoadLevel("RandomRoomIn4Level");
 			}
 			if (PlayerPrefs.GetInt("CorrectDoor") == 1)
@@ -333,7 +333,7 @@ public class RealPlayerScript : MonoBehaviour
 				print("test1");
 				GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 				MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				Application.LoadLevel("level5");
 			}
 			// The library animation and the hidden door only appear once the books were found and
@@ -346,14 +346,14 @@ public class RealPlayerScript : MonoBehaviour
 		}
 		// On index 5 the first two branches go back to Level4 with ComeFromRandomRoom4 set to 1,
 		// while index 3 sets it to 0 on the way to Level4.
-		if ((float) Application.loadedLevel == 5)
+		if (Application.loadedLevel == 5)
 		{
 			if (PlayerPrefs.GetInt("TryingToFindMissingBooks") == 0)
 			{
 				PlayerPrefs.SetInt("ComeFromRandomRoom4", 1);
 				GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 				MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				Application.LoadLevel("Level4");
 			}
 			if (PlayerPrefs.GetInt("FoundedMissingBooks") == 1)
@@ -361,7 +361,7 @@ public class RealPlayerScript : MonoBehaviour
 				PlayerPrefs.SetInt("ComeFromRandomRoom4", 1);
 				GetComponent<AudioSource>().PlayOneShot(OpenDoor);
 				MainCamrea.GetComponent<Animation>().Play("CloseNewAnimation");
-				yield return new WaitForSeconds((float) 1);
+				yield return new WaitForSeconds(1);
 				Application.LoadLevel("Level4");
 			}
 			// Marks the books as found; the next entry to index 5 then hides this collider in
@@ -393,9 +393,9 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator showkey()
 	{
-		if ((float) Application.loadedLevel == 1)
+		if (Application.loadedLevel == 1)
 		{
-			yield return new WaitForSeconds((float) 12);
+			yield return new WaitForSeconds(12);
 			KeyOnCoustomLevel.SetActive(true);
 		}
 	}
@@ -556,7 +556,7 @@ public class RealPlayerScript : MonoBehaviour
 			Sprite_Jump.SetActive(true);
 			print("F");
 			// A fixed 300 impulse; the JumpForce field set in Start is not used here.
-			GetComponent<Rigidbody2D>().AddForce(Vector3.up * (float) 300);
+			GetComponent<Rigidbody2D>().AddForce(Vector3.up * 300);
 			NumberOfJumps += 1;
 			Sprite_Idle.SetActive(false);
 			Sprite_Run.SetActive(false);
@@ -628,7 +628,7 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator StopShoot()
 	{
-		yield return new WaitForSeconds((float) 3);
+		yield return new WaitForSeconds(3);
 		shoot = false;
 	}
 

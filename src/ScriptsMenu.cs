@@ -56,7 +56,7 @@ public class ScriptsMenu : MonoBehaviour
 	public virtual System.Collections.IEnumerator SignInGoogleServices()
 	{
 		// The sign-in message goes to the scripts object one second after the menu starts.
-		yield return new WaitForSeconds((float) 1);
+		yield return new WaitForSeconds(1);
 		print("SignInGoogle");
 		scripts.SendMessage("singin");
 	}
