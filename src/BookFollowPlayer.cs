@@ -11,9 +11,8 @@ public class BookFollowPlayer : MonoBehaviour {
 	/// afterwards.
 	/// </summary>
 	public void Awake () {
-		 float kl;
 		 Vector3 position = transform.position;
-		 position.x = kl = player.transform.position.x;
+		 position.x = player.transform.position.x;
 		 transform.position = position;
 		
 

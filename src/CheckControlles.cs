@@ -15,10 +15,8 @@ public class CheckControlles : MonoBehaviour {
 	/// Hides the four buttons while the text panel is up and shows them when it is closed.
 	/// </summary>
 	void Update(){
-		bool ry = true;
-
 		if(level1fix == false){ 
-			if(TextPanel.active == ry){
+			if(TextPanel.active == true){
 				button1.SetActive(false);
 				button2.SetActive(false);
 				button3.SetActive(false);
@@ -47,7 +45,7 @@ public class CheckControlles : MonoBehaviour {
 				button3.SetActive(false);
 				button4.SetActive(false);
 			}
-			if(level1fix == ry){ 
+			if(level1fix == true){ 
 				button1.SetActive(true);
 				button2.SetActive(true);
 				button3.SetActive(true);

@@ -43,16 +43,12 @@ public class Level4DeathQA : MonoBehaviour {
 
     	if(PlayerPrefs.GetInt("ComeFromRandomRoom4") == 1){
 
-    	float rand2;
 	      Vector3 position = player.transform.position;
-	      position.x = rand2 = 1.073808f;
+	      position.x = 1.073808f;
 	      player.transform.position = position;
 
-	      float rand5;
-	      rand5 = 2.242326f;
-
 	      position = player.transform.position;
-	      position.y = rand5;
+	      position.y = 2.242326f;
 	      player.transform.position = position;
 	      
 	      
@@ -127,10 +123,9 @@ public IEnumerator destroywalls(){
 	/// </summary>
 	void Update () {
 
-		bool wweeaa = true;
 		// Outward motion: Wall1 moves left and Wall2 moves right by movespeed times deltaTime each
 		// frame.
-		if(OutOfScreenWallsAnimation == wweeaa){
+		if(OutOfScreenWallsAnimation == true){
 			if(StopMoving == false){
 		StartCoroutine( destroywalls() );
 		Vector3 wall1Position = Wall1.transform.position;
@@ -144,7 +139,7 @@ public IEnumerator destroywalls(){
 
 		// Closing motion runs the other way, moving the walls toward each other, until an answer
 		// clears StartDeathQA.
-		if(StartDeathQA == wweeaa){ 
+		if(StartDeathQA == true){ 
 		//Turn walls back on
 		Wall1.SetActive(true);
 		Wall2.SetActive(true);{
@@ -168,11 +163,9 @@ public IEnumerator destroywalls(){
 	/// </summary>
 	public IEnumerator StartTimer() {
 
-		bool we = true;
-
      yield return new WaitForSeconds(20);
 
-		if(StartDeathQA == we)
+		if(StartDeathQA == true)
 
 		 
 

@@ -409,7 +409,6 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isActive = true;
 		// Jumps only count up while airborne; with MaxJumps 2 one more jump is allowed, since the
 		// count resets to 1 on the ground.
 		if (IsGrounded())
@@ -418,25 +417,25 @@ public class RealPlayerScript : MonoBehaviour
 		}
 		// Checks run in order Idle, Shoot, Jump, Run, so if two sprites are active at once the
 		// earlier check wins and hides the others.
-		if (Sprite_Idle.active == isActive)
+		if (Sprite_Idle.active)
 		{
 			Sprite_Shoot.SetActive(false);
 			Sprite_Jump.SetActive(false);
 			Sprite_Run.SetActive(false);
 		}
-		if (Sprite_Shoot.active == isActive)
+		if (Sprite_Shoot.active)
 		{
 			Sprite_Idle.SetActive(false);
 			Sprite_Jump.SetActive(false);
 			Sprite_Run.SetActive(false);
 		}
-		if (Sprite_Jump.active == isActive)
+		if (Sprite_Jump.active)
 		{
 			Sprite_Idle.SetActive(false);
 			Sprite_Shoot.SetActive(false);
 			Sprite_Run.SetActive(false);
 		}
-		if (Sprite_Run.active == isActive)
+		if (Sprite_Run.active)
 		{
 			Sprite_Idle.SetActive(false);
 			Sprite_Shoot.SetActive(false);
@@ -450,11 +449,10 @@ public class RealPlayerScript : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator MoveLeft()
 	{
-		bool moving = true;
 		Sprite_Idle.SetActive(false);
 		Sprite_Run.SetActive(true);
 		Sprite_Jump.SetActive(false);
-		while (MovingLeft == moving)
+		while (MovingLeft)
 		{
 			Vector3 position = transform.position;
 			// Scaled by deltaTime, so Speed 6 is six world units per second whatever the frame
@@ -499,11 +497,10 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator MoveRight()
 	{
-		bool moving = true;
 		Sprite_Idle.SetActive(false);
 		Sprite_Run.SetActive(true);
 		Sprite_Jump.SetActive(false);
-		while (MovingRight == moving)
+		while (MovingRight)
 		{
 			Vector3 position = transform.position;
 			position.x = transform.position.x + Speed * Time.deltaTime;
@@ -549,7 +546,6 @@ public class RealPlayerScript : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Jump()
 	{
-		bool moving = true;
 		Sprite_Jump.SetActive(true);
 		if (NumberOfJumps < MaxJumps)
 		{
@@ -565,12 +561,12 @@ public class RealPlayerScript : MonoBehaviour
 			// After 0.4 seconds the sprite returns to run or idle according to the movement flags
 			// held at that moment.
 			yield return new WaitForSeconds(0.4f);
-			if (MovingRight == moving)
+			if (MovingRight)
 			{
 				Sprite_Run.SetActive(true);
 				Sprite_Jump.SetActive(false);
 			}
-			if (MovingLeft == moving)
+			if (MovingLeft)
 			{
 				Sprite_Run.SetActive(true);
 				Sprite_Jump.SetActive(false);
@@ -585,21 +581,20 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator Shoot()
 	{
-		bool moving = true;
 		Sprite_Shoot.SetActive(true);
 		Sprite_Jump.SetActive(false);
 		Sprite_Idle.SetActive(false);
 		Sprite_Run.SetActive(false);
 		// While moving, the run sprite is made transparent; the move loops set its alpha back to 1
 		// on their next step.
-		if (MovingRight == moving)
+		if (MovingRight)
 		{
 			SpriteRenderer runRenderer = Sprite_Run.GetComponent<SpriteRenderer>();
 			Color color = runRenderer.color;
 			color.a = 0;
 			runRenderer.color = color;
 		}
-		if (MovingLeft == moving)
+		if (MovingLeft)
 		{
 			SpriteRenderer runRenderer = Sprite_Run.GetComponent<SpriteRenderer>();
 			Color color = runRenderer.color;
@@ -611,11 +606,11 @@ public class RealPlayerScript : MonoBehaviour
 		UnityEngine.Object.Instantiate(bullet, Gun.transform.position, Gun.transform.rotation);
 		yield return new WaitForSeconds(FireRate);
 		RateDebug = true;
-		if (MovingRight == moving)
+		if (MovingRight)
 		{
 			Sprite_Run.SetActive(true);
 		}
-		if (MovingLeft == moving)
+		if (MovingLeft)
 		{
 			Sprite_Run.SetActive(true);
 		}
@@ -643,11 +638,10 @@ public class RealPlayerScript : MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator MoveUp()
 	{
-		bool moving = true;
 		Sprite_Idle.SetActive(false);
 		Sprite_Run.SetActive(false);
 		Sprite_Jump.SetActive(true);
-		while (MovingLeft == moving)
+		while (MovingLeft)
 		{
 			Vector3 position = transform.position;
 			position.y = transform.position.y + Speed * Time.deltaTime;
@@ -684,12 +678,11 @@ public class RealPlayerScript : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator MoveDown()
 	{
-		bool moving = true;
 		Sprite_Idle.SetActive(false);
 		Sprite_Run.SetActive(false);
 		Sprite_Jump.SetActive(false);
 		Sprite_Shoot.SetActive(true);
-		while (MovingLeft == moving)
+		while (MovingLeft)
 		{
 			Vector3 position = transform.position;
 			position.y = transform.position.y - Speed * Time.deltaTime;

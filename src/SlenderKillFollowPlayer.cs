@@ -7,9 +7,8 @@ public class SlenderKillFollowPlayer : MonoBehaviour {
 	//killer folows player
 
 	void Update () {
-	float kl;
 	Vector3 position = transform.position;
-	position.x = kl = player.transform.position.x -1;
+	position.x = player.transform.position.x -1;
 	transform.position = position;
 
 	}     
