@@ -22,10 +22,10 @@ public class Level3KillerApears : MonoBehaviour {
 	public void Awake () {
 
 		
-		GameObject[] InvetoryUi = GameObject.FindGameObjectsWithTag("MovingButtonsUiTag");
-		for(int i = 0;i < InvetoryUi.Length;i++){
+		GameObject[] movingButtons = GameObject.FindGameObjectsWithTag("MovingButtonsUiTag");
+		for(int i = 0;i < movingButtons.Length;i++){
 
-			InvetoryUi[i].GetComponent<UnityEngine.UI.Image>().enabled = false;
+			movingButtons[i].GetComponent<UnityEngine.UI.Image>().enabled = false;
 
 		}
 
@@ -75,10 +75,10 @@ public class Level3KillerApears : MonoBehaviour {
 
 		// The button images come back only once the dialogue has ended, matching the hiding in
 		// Awake.
-		GameObject[] InvetoryUi = GameObject.FindGameObjectsWithTag("MovingButtonsUiTag");
-		for(int i = 0;i < InvetoryUi.Length;i++){
+		GameObject[] movingButtons = GameObject.FindGameObjectsWithTag("MovingButtonsUiTag");
+		for(int i = 0;i < movingButtons.Length;i++){
 
-			InvetoryUi[i].GetComponent<UnityEngine.UI.Image>().enabled = true;
+			movingButtons[i].GetComponent<UnityEngine.UI.Image>().enabled = true;
 
 		}
 

@@ -83,10 +83,10 @@ public IEnumerator OneOfAnswersEscape() {
     
     
     // Every object tagged LockIcon is hidden once the door is opened.
-    GameObject[] InvetoryUi2 = GameObject.FindGameObjectsWithTag("LockIcon");
-		for(int i = 0;i < InvetoryUi2.Length;i++){
+    GameObject[] lockIcons = GameObject.FindGameObjectsWithTag("LockIcon");
+		for(int i = 0;i < lockIcons.Length;i++){
 
-			InvetoryUi2[i].active = false;
+			lockIcons[i].active = false;
 
 
 		}
