@@ -32,7 +32,7 @@ public class Timer : MonoBehaviour {
                 gameover.SetActive(true);
 				this.GetComponent<AudioSource>().PlayOneShot(Scream);
             }
-            selftext.text = string.Empty + number.ToString("f2");
+            selftext.text = number.ToString("f2");
         }
 	}
 
